@@ -54,6 +54,52 @@ namespace MGVideoMixerApp
 
 		private delegate void VideoMixer_OnEvent_Callback(int _lEventCode, int _lParam1, int _lParam2, int _lExtParam);
 
+		private MLCHARGENLib.CoMLCharGenClass m_objMLCharGen;
+		private MLCHARGENLib.CoMLCharGenClass[] m_arrMLCharGenChannels;
+		private FormCG m_formCG;
+
+		// Shows the composition when the box is checked and hides it when it is cleared.
+		private void DisplayComposition(string sName, string sFields, CheckBox checkBox)
+		{
+			try
+			{
+				double dblShowTime = (double)numericEnterTime.Value;
+				if (!checkBox.Checked) dblShowTime = -dblShowTime;
+
+				m_objMLCharGen.CompositionsDisplay(sName,sFields,dblShowTime,0.0,(double)numericEnterTime.Value);
+			}
+
+			catch(Exception)
+			{
+				checkBox.Enabled = false;
+			}
+		}
+
+		private void checkBoxCGNews_CheckedChanged(object sender, System.EventArgs e)
+		{
+			DisplayComposition("news","",checkBoxCGNews);
+		}
+
+		private void checkBoxCGStocks_CheckedChanged(object sender, System.EventArgs e)
+		{
+			DisplayComposition("stocks-n-weather","",checkBoxCGStocks);
+		}
+
+		private void checkBoxCGTitle_CheckedChanged(object sender, System.EventArgs e)
+		{
+			DisplayComposition("title","",checkBoxCGTitle);
+		}
+
+		private void buttonCGChangeTitle_Click(object sender, System.EventArgs e)
+		{
+			DisplayComposition("title","title::text='" + textBoxCGTitle.Text + "'",checkBoxCGTitle);
+		}
+
+		private void checkBoxCGLogo_CheckedChanged(object sender, System.EventArgs e)
+		{
+			DisplayComposition("logo","",checkBoxCGLogo);
+		}
+
 		private void buttonCGBrowseWeather_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openFile = new OpenFileDialog();
@@ -125,7 +171,7 @@ namespace MGVideoMixerApp
 
 			catch(Exception)
 			{
-				checkBoxCGStocks.Enabled = false;
+				checkBoxCGNews.Enabled = false;
 			}
 		}
 

@@ -1,6 +1,8 @@
 namespace MGVideoMixerApp
 {
     using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
@@ -494,7 +496,7 @@ namespace MGVideoMixerApp
                 MGDECKLINKLib.MG_MLMUX_BUFFERS mg_mlmux_buffers;
                 MGDECKLINKLib.MG_MLSOURCE_BUFFERS mg_mlsource_buffers;
                 this.m_objDLCapture.GetBufferingInfo(out mg_mlmux_buffers, out mg_mlsource_buffers);
-                this.labelOutBuffers.Text = "V: " + mg_mlsource_buffers.nVideoBuffered.ToString() + "/" + mg_mlsource_buffers.nVideoBuffers.ToString() + "/" + mg_mlsource_buffers.nVideoBuffersUsed.ToString() + "\r\nA: " + mg_mlsource_buffers.nVideoBuffered.ToString() + "/" + mg_mlsource_buffers.nVideoBuffers.ToString() + "/" + mg_mlsource_buffers.nAudioBuffersUsed.ToString() + "\r\n";
+                this.labelOutBuffers.Text = "V: " + mg_mlsource_buffers.nVideoBuffered.ToString() + "/" + mg_mlsource_buffers.nVideoBuffers.ToString() + "/" + mg_mlsource_buffers.nVideoBuffersUsed.ToString() + "\r\nA: " + mg_mlsource_buffers.nAudioBuffered.ToString() + "/" + mg_mlsource_buffers.nAudioBuffers.ToString() + "/" + mg_mlsource_buffers.nAudioBuffersUsed.ToString() + "\r\n";
             }
             catch (Exception)
             {
@@ -816,6 +818,334 @@ namespace MGVideoMixerApp
             if (this.saveFileDV.ShowDialog(this) == DialogResult.OK)
             {
                 this.textBoxMJPEG.Text = this.saveFileDV.FileName;
+            }
+        }
+
+        private static List<WeakReference> __ENCList = new List<WeakReference>();
+        private MGVIDEOMIXERLib.CoMLVideoMixerClass m_objVideoMixer;
+        private DVCAPTURELib.CoDVTapeCaptureClass m_objDVCapture;
+        private MGDECKLINKLib.CoDeckLinkSinkClass m_objDLCapture;
+        private MLCAPTUREASFLib.CoMLCaptureASFClass m_objASFCapture;
+        private DVCAPTURELib.CoDVFileCaptureClass m_objDVFileCapture;
+        private AVICAPTURELib.CoAVICaptureClass m_objAVIFileCapture;
+        private RTMPCAPTURELib.CoRTMPCaptureClass m_objRTMPCapture;
+        private FormAddFile m_formAddFile;
+        private FormMixRect m_formMixRect;
+        private FormCamera m_formCamera;
+        private string m_sDemoPath;
+        private bool m_bDirty;
+        private bool m_bCaptureInit;
+        private int m_nSelStreamOrder;
+        private double m_dblRate;
+        private bool m_bOwnUpdateRect;
+        private Point m_ptDragStart;
+
+        public class CResInfo
+        {
+            public int m_nWidth;
+            public int m_nHeight;
+            public int m_nAspectX;
+            public int m_nAspectY;
+            public MGVIDEOMIXERLib.eMGInterlace m_eInterlace;
+            public double m_dblRate;
+            private string m_sText;
+
+            public CResInfo(int nWidth, int nHeight, int nAspectX, int nAspectY, MGVIDEOMIXERLib.eMGInterlace eInterlace, double dblRate, string sText)
+            {
+                this.m_nWidth = nWidth;
+                this.m_nHeight = nHeight;
+                this.m_nAspectX = nAspectX;
+                this.m_nAspectY = nAspectY;
+                this.m_eInterlace = eInterlace;
+                this.m_dblRate = dblRate;
+                this.m_sText = sText;
+            }
+
+            public override string ToString()
+            {
+                return this.m_sText;
+            }
+        }
+
+        public class COutputDevInfo
+        {
+            public int m_nType;
+            public string m_sDevice;
+            public int m_nOutput;
+            private string m_sText;
+
+            public COutputDevInfo(int nType, string sDevice, int nOutput, string sText)
+            {
+                this.m_nType = nType;
+                this.m_sDevice = sDevice;
+                this.m_nOutput = nOutput;
+                this.m_sText = sText;
+            }
+
+            public override string ToString()
+            {
+                return this.m_sText;
+            }
+        }
+
+        // Colour values are 0x00BBGGRR, as Win32 keeps them.
+        public static Color RGB2Color(int nRGB)
+        {
+            return ColorTranslator.FromWin32(nRGB);
+        }
+
+        public static int Color2RGB(Color color)
+        {
+            return ColorTranslator.ToWin32(color);
+        }
+
+        private string RefTime2String(long time)
+        {
+            long seconds = time / 10000000L;
+            int frames = (int) (((time % 10000000L) * this.m_dblRate) / 10000000.0);
+            return string.Format("{0:00}:{1:00}:{2:00}:{3:00}", seconds / 3600L, (seconds / 60L) % 60L, seconds % 60L, frames);
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            this.FillResolution();
+            this.comboBoxKeyType.Items.AddRange(new object[] { "Off", "Internal", "External" });
+            this.comboBoxKeyType.SelectedIndex = 0;
+            foreach (MGDECKLINKLib.eMGDeckLinkVidInput input in Enum.GetValues(typeof(MGDECKLINKLib.eMGDeckLinkVidInput)))
+            {
+                this.comboBoxKeyInput.Items.Add(input);
+            }
+            this.comboBoxKeyInput.SelectedIndex = 0;
+            this.comboBoxCG_Channel.Items.AddRange(new object[] { "Main", "Channel 1", "Channel 2", "Channel 3", "Channel 4" });
+            this.comboBoxCG_Channel.SelectedIndex = 0;
+            this.m_sDemoPath = Application.StartupPath;
+            this.m_formAddFile = new FormAddFile();
+            this.m_formMixRect = new FormMixRect();
+            this.m_formCamera = new FormCamera();
+            this.m_formCG = new FormCG();
+            this.m_objMLCharGen = new MLCHARGENLib.CoMLCharGenClass();
+            this.m_arrMLCharGenChannels = new MLCHARGENLib.CoMLCharGenClass[4];
+            for (int i = 0; i < this.m_arrMLCharGenChannels.Length; i++)
+            {
+                this.m_arrMLCharGenChannels[i] = new MLCHARGENLib.CoMLCharGenClass();
+            }
+            this.InitVidMixer();
+        }
+
+        private void InitVidMixer()
+        {
+            try
+            {
+                if (this.m_objVideoMixer == null)
+                {
+                    this.m_objVideoMixer = new MGVIDEOMIXERLib.CoMLVideoMixerClass();
+                    this.m_objVideoMixer.OnEvent += new MGVIDEOMIXERLib.OnEventHandler(this.VideoMixer_OnEvent);
+                }
+                CResInfo selectedItem = (CResInfo) this.comboRes.SelectedItem;
+                MGVIDEOMIXERLib.MG_VID_PROPS vidProps = new MGVIDEOMIXERLib.MG_VID_PROPS();
+                vidProps.nWidth = selectedItem.m_nWidth;
+                vidProps.nHeight = selectedItem.m_nHeight;
+                vidProps.nAspectX = selectedItem.m_nAspectX;
+                vidProps.nAspectY = selectedItem.m_nAspectY;
+                vidProps.eInterlace = selectedItem.m_eInterlace;
+                vidProps.dblRate = selectedItem.m_dblRate;
+                vidProps.fccType = (MGVIDEOMIXERLib.eMGFCC) this.comboFCC.SelectedItem;
+                MGVIDEOMIXERLib.MG_AUD_PROPS audProps = new MGVIDEOMIXERLib.MG_AUD_PROPS();
+                // The items read "1 ch", "2 ch" and so on.
+                audProps.nChannels = this.checkBoxUseAudio.Checked ? int.Parse(this.comboBoxAudioCH.SelectedItem.ToString().Split(' ')[0]) : 0;
+                this.m_objVideoMixer.SetOutputProps(ref vidProps, ref audProps);
+                this.m_dblRate = selectedItem.m_dblRate;
+            }
+            catch (Exception)
+            {
+            }
+            this.InitCapture();
+            this.UpdateDeviceList();
+            this.UpdateSceneList();
+        }
+
+        private void buttonConfig_Click(object sender, EventArgs e)
+        {
+            this.InitVidMixer();
+        }
+
+        private void checkBoxUseAudio_CheckedChanged(object sender, EventArgs e)
+        {
+            // The designer checks the box before Form1_Load has made the mixer.
+            if (this.m_objVideoMixer != null)
+            {
+                this.InitVidMixer();
+            }
+        }
+
+        private void UpdateSceneList()
+        {
+            this.listScenes.Items.Clear();
+            try
+            {
+                int count = 0;
+                this.m_objVideoMixer.GetScenesCount(out count);
+                for (int i = 0; i < count; i++)
+                {
+                    string name;
+                    this.m_objVideoMixer.GetSceneName(i, out name);
+                    this.listScenes.Items.Add(name);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void Form1_Closing(object sender, CancelEventArgs e)
+        {
+            this.CloseCapture();
+            this.timerPos.Enabled = false;
+            this.timerStat.Enabled = false;
+            this.timerDLOutput.Enabled = false;
+        }
+
+        private int GetSelStream()
+        {
+            if (this.listDevices.SelectedItems.Count > 0)
+            {
+                return (int) this.listDevices.SelectedItems[0].Tag;
+            }
+            return -1;
+        }
+
+        private void UpdateDeviceList()
+        {
+            int selStream = this.GetSelStream();
+            this.listDevices.BeginUpdate();
+            this.listDevices.Items.Clear();
+            try
+            {
+                int count = 0;
+                this.m_objVideoMixer.GetInputsCount(out count);
+                for (int i = 0; i < count; i++)
+                {
+                    string name;
+                    this.m_objVideoMixer.GetInputName(i, out name);
+                    ListViewItem item = this.listDevices.Items.Add(i.ToString());
+                    item.SubItems.Add(name);
+                    item.Tag = i;
+                    item.Selected = i == selStream;
+                }
+                // The list follows the mixer's stream order.
+                this.listDevices.ListViewItemSorter = new ListViewItemComparer(this.m_objVideoMixer);
+                this.listDevices.Sort();
+            }
+            catch (Exception)
+            {
+            }
+            this.listDevices.EndUpdate();
+        }
+
+        private void UpdateVidDeviceSelector(int nItem, bool bSelect)
+        {
+            if ((nItem >= 0) && (nItem < this.listDevices.Items.Count))
+            {
+                this.listDevices.Items[nItem].Selected = bSelect;
+            }
+        }
+
+        private void SkipFrames(int nFrames)
+        {
+            try
+            {
+                int selStream = this.GetSelStream();
+                if (selStream >= 0)
+                {
+                    this.m_objVideoMixer.SetSeekingFile(selStream);
+                    MGVIDEOMIXERLib.IMediaSeeking objVideoMixer = this.m_objVideoMixer;
+                    long duration = 0L;
+                    objVideoMixer.GetDuration(out duration);
+                    long time = 0L;
+                    objVideoMixer.GetCurrentPosition(out time);
+                    // A frame lasts 10,000,000 / rate units: 400,000 at 25 frames a second.
+                    time += (long) ((nFrames * 10000000.0) / this.m_dblRate);
+                    time = Math.Min(Math.Max(time, 0L), duration);
+                    objVideoMixer.SetPositions(ref time, 1, ref time, 0);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void buttonSkipFrames1_Click(object sender, EventArgs e)
+        {
+            this.SkipFrames(-10);
+        }
+
+        private void buttonSkipFrames2_Click(object sender, EventArgs e)
+        {
+            this.SkipFrames(-1);
+        }
+
+        private void buttonSkipFrames3_Click(object sender, EventArgs e)
+        {
+            this.SkipFrames(1);
+        }
+
+        private void buttonSkipFrames4_Click(object sender, EventArgs e)
+        {
+            this.SkipFrames(10);
+        }
+
+        private void buttonMixRect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int selStream = this.GetSelStream();
+                if (selStream >= 0)
+                {
+                    this.m_formMixRect.m_pMLVideoMixer = this.m_objVideoMixer;
+                    this.m_formMixRect.m_nStreamNumber = selStream;
+                    this.m_formMixRect.m_nRectNumber = 0;
+                    this.m_formMixRect.m_pForm1 = this;
+                    this.m_formMixRect.Hide();
+                    this.m_formMixRect.Show(this);
+                    this.m_formMixRect.Init();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if ((e.Button == MouseButtons.Left) && (this.GetSelStream() >= 0))
+            {
+                this.m_ptDragStart = e.Location;
+                this.m_bOwnUpdateRect = true;
+            }
+        }
+
+        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (this.m_bOwnUpdateRect)
+            {
+                this.m_bOwnUpdateRect = false;
+                try
+                {
+                    int selStream = this.GetSelStream();
+                    int rectNumber = 0;
+                    MGVIDEOMIXERLib.VM_MIXING_RECT rect;
+                    this.m_objVideoMixer.GetInputRect(selStream, rectNumber, out rect);
+                    int dx = e.X - this.m_ptDragStart.X;
+                    int dy = e.Y - this.m_ptDragStart.Y;
+                    rect.rcTarget.left += dx;
+                    rect.rcTarget.right += dx;
+                    rect.rcTarget.top += dy;
+                    rect.rcTarget.bottom += dy;
+                    this.m_objVideoMixer.SetInputRect(selStream, ref rectNumber, ref rect);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
     }

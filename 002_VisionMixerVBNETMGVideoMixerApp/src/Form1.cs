@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
-using VisionMixer.VBNET.MGVideoMixerApp;
+using MGVideoMixerApp;
 
-namespace VisionMixer.VBNET.MGVideoMixerApp
+namespace MGVideoMixerApp
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
