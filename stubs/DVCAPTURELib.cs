@@ -8,7 +8,7 @@ namespace DVCAPTURELib
 {
 	public class CoDVTapeCaptureClass
 	{
-		public const string DeviceName = "Stand-in DV Device";
+		const string DeviceName = "Stand-in DV Device";
 
 		string m_sDevice;
 		object m_pSource;

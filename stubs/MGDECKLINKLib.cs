@@ -36,7 +36,7 @@ namespace MGDECKLINKLib
 
 	public class CoDeckLinkSinkClass
 	{
-		public const string DeviceName = "Stand-in SDI Device";
+		const string DeviceName = "Stand-in SDI Device";
 		static readonly string[] s_arrLines = { "Output 1", "Output 2" };
 		// Queue sizes of the stand-in's buffers.
 		const int VideoBuffers = 4;
@@ -133,19 +133,16 @@ namespace MGDECKLINKLib
 
 		public int AlphaBlendModeOn
 		{
-			get { return m_nAlphaBlendModeOn; }
 			set { m_nAlphaBlendModeOn = value; }
 		}
 
 		public int AlphaLevel
 		{
-			get { return m_nAlphaLevel; }
 			set { m_nAlphaLevel = value; }
 		}
 
 		public eMGDeckLinkVidInput VideoInput
 		{
-			get { return m_eVideoInput; }
 			set { m_eVideoInput = value; }
 		}
 

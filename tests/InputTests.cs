@@ -138,9 +138,10 @@ namespace MGVideoMixerApp.Tests
 				}
 
 				long zero = 0;
+				Stopwatch sinceZero = Stopwatch.StartNew();
 				mixer.SetPositions(ref zero, 1, ref zero, 0);
 				Ui.Get<Button>(form, "buttonSkipFrames1").PerformClick();
-				Assert.InRange(Position(mixer), 0, frame);
+				Assert.InRange(Position(mixer), 0, sinceZero.Elapsed.Ticks);
 			}
 		}
 
