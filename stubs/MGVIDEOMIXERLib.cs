@@ -162,13 +162,13 @@ namespace MGVIDEOMIXERLib
 
 		class Scene
 		{
+			public string m_sName;
 			public List<List<VM_MIXING_RECT>> m_arrRects = new List<List<VM_MIXING_RECT>>();
 			public List<Dictionary<int, string>> m_arrMasks = new List<Dictionary<int, string>>();
 		}
 
 		List<Input> m_arrInputs = new List<Input>();
-		Dictionary<string, Scene> m_mapScenes = new Dictionary<string, Scene>();
-		List<string> m_arrSceneNames = new List<string>();
+		List<Scene> m_arrScenes = new List<Scene>();
 		Dictionary<string, string> m_mapProps = new Dictionary<string, string>();
 		MG_VID_PROPS m_vidProps;
 		MG_AUD_PROPS m_audProps;
@@ -266,20 +266,23 @@ namespace MGVIDEOMIXERLib
 		public void AddCurrentScene(string bsName, string bsProps)
 		{
 			Scene scene = new Scene();
+			scene.m_sName = bsName;
 			foreach (Input input in m_arrInputs)
 			{
 				scene.m_arrRects.Add(new List<VM_MIXING_RECT>(input.m_arrRects));
 				scene.m_arrMasks.Add(new Dictionary<int, string>(input.m_mapMasks));
 			}
-			if (!m_mapScenes.ContainsKey(bsName))
-				m_arrSceneNames.Add(bsName);
-			m_mapScenes[bsName] = scene;
+			int nIndex = m_arrScenes.FindIndex(s => s.m_sName == bsName);
+			if (nIndex < 0)
+				m_arrScenes.Add(scene);
+			else
+				m_arrScenes[nIndex] = scene;
 		}
 
 		Scene GetScene(string bsName)
 		{
-			Scene scene;
-			if (!m_mapScenes.TryGetValue(bsName, out scene))
+			Scene scene = m_arrScenes.Find(s => s.m_sName == bsName);
+			if (scene == null)
 				throw new ArgumentException("No scene '" + bsName + "'");
 			return scene;
 		}
@@ -296,19 +299,17 @@ namespace MGVIDEOMIXERLib
 
 		public void RemoveScene(string bsName)
 		{
-			GetScene(bsName);
-			m_mapScenes.Remove(bsName);
-			m_arrSceneNames.Remove(bsName);
+			m_arrScenes.Remove(GetScene(bsName));
 		}
 
 		public void GetScenesCount(out int pnCount)
 		{
-			pnCount = m_arrSceneNames.Count;
+			pnCount = m_arrScenes.Count;
 		}
 
 		public void GetSceneName(int nIndex, out string pbsName)
 		{
-			pbsName = m_arrSceneNames[nIndex];
+			pbsName = m_arrScenes[nIndex].m_sName;
 		}
 
 		public void GetStreamOrder(int nStream, out int pnOrder)

@@ -27,9 +27,14 @@ namespace MLCHARGENLib
 			public bool m_bShown;
 		}
 
+		class Item
+		{
+			public string m_sName;
+			public SortedDictionary<string, string> m_mapValues = new SortedDictionary<string, string>();
+		}
+
 		List<Composition> m_arrCompositions = new List<Composition>();
-		List<string> m_arrItemNames = new List<string>();
-		Dictionary<string, SortedDictionary<string, string>> m_mapItems = new Dictionary<string, SortedDictionary<string, string>>();
+		List<Item> m_arrItems = new List<Item>();
 
 		public void CompositionsDisplay(string bsName, string bsFields, double dblShowTime, double dblReserved, double dblEnterTime)
 		{
@@ -51,26 +56,28 @@ namespace MLCHARGENLib
 			}
 			foreach (string[] field in arrFields)
 			{
-				if (!m_mapItems.ContainsKey(field[0]))
+				Item item = m_arrItems.Find(i => i.m_sName == field[0]);
+				if (item == null)
 				{
-					m_mapItems[field[0]] = new SortedDictionary<string, string>();
-					m_arrItemNames.Add(field[0]);
+					item = new Item();
+					item.m_sName = field[0];
+					m_arrItems.Add(item);
 				}
-				m_mapItems[field[0]][field[1]] = field[2];
+				item.m_mapValues[field[1]] = field[2];
 			}
 			composition.m_bShown = dblShowTime >= 0;
 		}
 
 		public void GetItemsCount(out int pnCount)
 		{
-			pnCount = m_arrItemNames.Count;
+			pnCount = m_arrItems.Count;
 		}
 
 		public void GetItem(int nIndex, out string pbsName, out string pbsValues)
 		{
-			pbsName = m_arrItemNames[nIndex];
+			pbsName = m_arrItems[nIndex].m_sName;
 			List<string> arrValues = new List<string>();
-			foreach (KeyValuePair<string, string> value in m_mapItems[pbsName])
+			foreach (KeyValuePair<string, string> value in m_arrItems[nIndex].m_mapValues)
 				arrValues.Add(value.Key + "='" + value.Value + "'");
 			pbsValues = string.Join(" ", arrValues);
 		}
