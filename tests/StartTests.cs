@@ -17,6 +17,7 @@ namespace MGVideoMixerApp.Tests
 				MG_AUD_PROPS aud;
 				Ui.Mixer(form).GetOutputProps(out vid, out aud);
 				Assert.Equal(new object[] { 720, 576, 25.0, eMGFCC.MG_FCC_UYVY, 2 }, new object[] { vid.nWidth, vid.nHeight, vid.dblRate, vid.fccType, aud.nChannels });
+				Assert.Equal("MGVideoMixerApp", form.Text);
 				Assert.True(Ui.Get<Panel>(form, "panel3").Enabled);
 				Assert.Equal(new[] { "Stand-in DV Device", "Stand-in SDI Device [Output 1]", "Stand-in SDI Device [Output 2]" },
 					Ui.Get<ComboBox>(form, "comboOutput").Items.Cast<object>().Select(o => o.ToString()));

@@ -855,7 +855,7 @@ namespace MGVideoMixerApp
             this.Controls.Add(this.labelOutputWMV);
             this.Controls.Add(this.labelOutput);
             this.Name = "Form1";
-            this.Text = "Vision Mixer";
+            this.Text = "MGVideoMixerApp";
             ((System.ComponentModel.ISupportInitialize)(this.trackBarFilePos)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericPort)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericBitrate)).EndInit();
