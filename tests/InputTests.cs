@@ -197,6 +197,74 @@ namespace MGVideoMixerApp.Tests
 			}
 		}
 
+		static FormMixRect OpenRect(Form1 form)
+		{
+			Ui.Get<ListView>(form, "listDevices").Items[1].Selected = true;
+			Ui.Get<Button>(form, "buttonMixRect").PerformClick();
+			return Ui.Get<FormMixRect>(form, "m_formMixRect");
+		}
+
+		[Fact]
+		public void RectWindowOpensWithoutChangingTheMixersRectOrMask()
+		{
+			using (Form1 form = Ui.Start())
+			{
+				// A target dragged past the left edge, fractional alpha and angle, offsets and a mask file.
+				CoMLVideoMixerClass mixer = Ui.Mixer(form);
+				VM_MIXING_RECT rect;
+				mixer.GetInputRect(1, 0, out rect);
+				rect.rcTarget.left = -30;
+				rect.dblAlpha = 0.29;
+				rect.dblHorzAngle = 12.5;
+				rect.dblHorzOffset = 1.25;
+				rect.dblVertOffset = -90;
+				int number = 0;
+				mixer.SetInputRect(1, ref number, ref rect);
+				string mask = Ui.TempFile(".bmp"), other = Ui.TempFile(".bmp");
+				mixer.SetRectMask(1, 0, mask);
+				FormMixRect mixRect;
+				// Opening asks for no mask file.
+				using (Ui.AnswerFileDialog(other))
+					mixRect = OpenRect(form);
+				VM_MIXING_RECT shown;
+				mixer.GetInputRect(1, 0, out shown);
+				Assert.Equal(rect, shown);
+				string value;
+				mixer.GetRectMask(1, 0, out value);
+				Assert.Equal(mask, value);
+				Assert.Equal(new[] { -30m, 12.5m, 1.25m, -90m }, new[] { Ui.Get<NumericUpDown>(mixRect, "numericDstX").Value,
+					Ui.Get<NumericUpDown>(mixRect, "numericHorzAngle").Value, Ui.Get<NumericUpDown>(mixRect, "numericHorzOffset").Value,
+					Ui.Get<NumericUpDown>(mixRect, "numericVertOffset").Value });
+				mixRect.Hide();
+			}
+		}
+
+		[Fact]
+		public void RectSlidersSetOnlyTheirOwnValueOverTheWholeRange()
+		{
+			using (Form1 form = Ui.Start())
+			{
+				// The stand-in mixer runs in OpenGL mode, which gives the offsets their own ranges.
+				FormMixRect mixRect = OpenRect(form);
+				Ui.Get<NumericUpDown>(mixRect, "numericHorzAngle").Value = 12.5m;
+				TrackBar vertAngle = Ui.Get<TrackBar>(mixRect, "trackBarVertAngle");
+				vertAngle.Value = 30;
+				Ui.Call(mixRect, "trackBarAngle_Scroll", vertAngle, EventArgs.Empty);
+				TrackBar horzOffset = Ui.Get<TrackBar>(mixRect, "trackBarHorzOffset");
+				horzOffset.Value = horzOffset.Maximum;
+				Ui.Call(mixRect, "trackBarAngle_Scroll", horzOffset, EventArgs.Empty);
+				NumericUpDown vertOffset = Ui.Get<NumericUpDown>(mixRect, "numericVertOffset");
+				vertOffset.Value = vertOffset.Minimum;
+				TrackBar vertOffsetBar = Ui.Get<TrackBar>(mixRect, "trackBarVertOffset");
+				Assert.Equal(vertOffsetBar.Minimum, vertOffsetBar.Value);
+
+				VM_MIXING_RECT rect;
+				Ui.Mixer(form).GetInputRect(1, 0, out rect);
+				Assert.Equal(new[] { 12.5, 30.0, 2.0, -180.0 }, new[] { rect.dblHorzAngle, rect.dblVertAngle, rect.dblHorzOffset, rect.dblVertOffset });
+				mixRect.Hide();
+			}
+		}
+
 		[Fact]
 		public void DragOnTheFormMovesTheSelectedInputsTarget()
 		{

@@ -66,9 +66,10 @@ namespace MGVideoMixerApp.Tests
 			return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
 		}
 
-		// Answers the next file dialog with the path, as a user would, then runs afterOk.
-		// A dialog still open a few ticks later is cancelled, so no test waits for ever.
-		public static void AnswerFileDialog(string path, Action afterOk = null)
+		// Answers the next file dialog with the path, as a user would, or cancels it when the path
+		// is null, then runs afterOk. A message box after it and a dialog still open a few ticks
+		// later are cancelled, so no test waits for ever. Disposing the timer drops the answer.
+		public static Timer AnswerFileDialog(string path, Action afterOk = null)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 100;
@@ -80,15 +81,22 @@ namespace MGVideoMixerApp.Tests
 					FieldInfo owner = dialogForm.GetType().GetField("owner", All);
 					FileDialog dialog = owner == null ? null : owner.GetValue(dialogForm) as FileDialog;
 					if (dialog == null)
+					{
+						if (ticks > 0 && dialogForm.Modal)
+						{
+							dialogForm.DialogResult = DialogResult.Cancel;
+							return;
+						}
 						continue;
-					if (ticks++ == 0)
+					}
+					if (ticks++ == 0 && path != null)
 					{
 						Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
 						Get<Button>(dialog, "openSaveButton").PerformClick();
 						if (afterOk != null)
 							afterOk();
 					}
-					else if (ticks > 20)
+					else if (ticks == 1 || ticks > 20)
 						dialogForm.DialogResult = DialogResult.Cancel;
 					return;
 				}
@@ -96,6 +104,7 @@ namespace MGVideoMixerApp.Tests
 					timer.Dispose();
 			};
 			timer.Start();
+			return timer;
 		}
 	}
 }

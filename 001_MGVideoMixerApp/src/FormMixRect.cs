@@ -319,6 +319,11 @@ namespace MGVideoMixerApp
 			0,
 			0,
 			0});
+			this.numericDstY.Minimum = new decimal(new int[] {
+			1920,
+			0,
+			0,
+			-2147483648});
 			this.numericDstY.Name = "numericDstY";
 			this.numericDstY.Size = new System.Drawing.Size(48, 20);
 			this.numericDstY.TabIndex = 89;
@@ -347,6 +352,11 @@ namespace MGVideoMixerApp
 			0,
 			0,
 			0});
+			this.numericDstX.Minimum = new decimal(new int[] {
+			1920,
+			0,
+			0,
+			-2147483648});
 			this.numericDstX.Name = "numericDstX";
 			this.numericDstX.Size = new System.Drawing.Size(48, 20);
 			this.numericDstX.TabIndex = 87;
@@ -1016,17 +1026,19 @@ namespace MGVideoMixerApp
 				numericDstY.Value = rect.rcTarget.top;
 				numericDstW.Value = rect.rcTarget.right - rect.rcTarget.left;
 				numericDstH.Value = rect.rcTarget.bottom - rect.rcTarget.top;
-				// The mixer keeps alpha as 0..1 and both controls use 0..100. Truncation means
-				// 0.756 shows as 75.
+				// The mixer keeps alpha as 0..1 and both controls use 0..100. The track bar takes
+				// whole steps, so 0.756 puts it at 75; the numeric keeps 75.6.
 				trackAlpha.Value = (int)(rect.dblAlpha*100);
-				numericAlpha.Value = (int)(rect.dblAlpha * 100);
+				numericAlpha.Value = (decimal)(rect.dblAlpha * 100);
 				numericBorderWidth.Value = rect.nBorderWidth;
 				colorBorders.Color = Form1.RGB2Color(rect.nBorderColor);
 				labelBorderColor.BackColor = colorBorders.Color;
-				// Angles are truncated to whole degrees for display.
-				numericViewAngle.Value = (int)rect.dblViewAngle;
-				numericHorzAngle.Value = (int)rect.dblHorzAngle;
-				numericVertAngle.Value = (int)rect.dblVertAngle;
+				// The track bars take whole degrees; the numerics keep the fractions.
+				numericViewAngle.Value = (decimal)rect.dblViewAngle;
+				numericHorzAngle.Value = (decimal)rect.dblHorzAngle;
+				numericVertAngle.Value = (decimal)rect.dblVertAngle;
+				numericHorzOffset.Value = (decimal)rect.dblHorzOffset;
+				numericVertOffset.Value = (decimal)rect.dblVertOffset;
 				trackBarViewAngle.Value = (int)rect.dblViewAngle;
 				trackBarHorzAngle.Value = (int)rect.dblHorzAngle;
 				trackBarVertAngle.Value = (int)rect.dblVertAngle;
@@ -1163,14 +1175,20 @@ namespace MGVideoMixerApp
 		{
 			try
 			{
-				// Each assignment raises numericAngle_ValueChanged, which writes the track bars
-				// back and calls UpdateRect, so one drag pushes the rect several times.
-				numericViewAngle.Value = (decimal)trackBarViewAngle.Value;
-				numericHorzAngle.Value = (decimal)trackBarHorzAngle.Value;
-				numericVertAngle.Value = (decimal)trackBarVertAngle.Value;
+				// Only the dragged slider's numeric is set, so the others keep their fractions. The
+				// assignment raises numericAngle_ValueChanged, which writes the track bars back and
+				// calls UpdateRect, so one drag pushes the rect twice.
+				if(sender == trackBarViewAngle)
+					numericViewAngle.Value = (decimal)trackBarViewAngle.Value;
+				if(sender == trackBarHorzAngle)
+					numericHorzAngle.Value = (decimal)trackBarHorzAngle.Value;
+				if(sender == trackBarVertAngle)
+					numericVertAngle.Value = (decimal)trackBarVertAngle.Value;
 				// Track bar offsets are hundredths: a position of -250 becomes -2.50.
-				numericHorzOffset.Value = (decimal)trackBarHorzOffset.Value / 100;
-				numericVertOffset.Value = (decimal)trackBarVertOffset.Value / 100;
+				if(sender == trackBarHorzOffset)
+					numericHorzOffset.Value = (decimal)trackBarHorzOffset.Value / 100;
+				if(sender == trackBarVertOffset)
+					numericVertOffset.Value = (decimal)trackBarVertOffset.Value / 100;
 			}
 			catch(Exception)
 			{
@@ -1225,15 +1243,15 @@ namespace MGVideoMixerApp
 				}
 				catch(Exception)
 				{
-					// On failure, the radio buttons are reset to whatever mask the mixer still
-					// holds.
-					UpdateMask(false);
 					if(radioMaskCustom.Checked)
 					{
 						MessageBox.Show(
 							"Error load '"+openFileMask.FileName+"' image file.\nCheck file format.\n\n\nNote: Only 32 or 24 bit BMP images or JPEG images supported.",
 							"AlnoDex Video Mixer");
 					}
+					// On failure, the radio buttons are reset to whatever mask the mixer still
+					// holds.
+					UpdateMask(false);
 				}
 			}
 			else
@@ -1260,9 +1278,10 @@ namespace MGVideoMixerApp
 				}
 				else if(begin != null && begin != "")
 				{
-					radioMaskCustom.Checked = true;
+					// The file name is stored first, as checking the radio sends it to the mixer.
 					textBoxMask.Text = begin;
 					openFileMask.FileName = begin;
+					radioMaskCustom.Checked = true;
 				}
 				else
 				{
@@ -1291,7 +1310,7 @@ namespace MGVideoMixerApp
 
 		/// <summary>
 		/// In OpenGL mode the view angle and offset controls are reused for other settings and
-		/// given narrower ranges.
+		/// given other ranges. The offset track bars stay in hundredths of their numerics.
 		/// </summary>
 		private void UpdateControlsForOGL()
 		{
@@ -1303,13 +1322,13 @@ namespace MGVideoMixerApp
 			labelVA.Text = "Distance (Z-Offset)";
 
 			trackBarHorzOffset.Minimum = 0;
-			trackBarHorzOffset.Maximum = 2;
+			trackBarHorzOffset.Maximum = 200;
 			numericHorzOffset.Minimum = 0;
 			numericHorzOffset.Maximum = 2;
 			labelHO.Text = "Block thickness";
 
-			trackBarVertOffset.Minimum = -180;
-			trackBarVertOffset.Maximum = 180;
+			trackBarVertOffset.Minimum = -18000;
+			trackBarVertOffset.Maximum = 18000;
 			numericVertOffset.Minimum = -180;
 			numericVertOffset.Maximum = 180;
 			labelVO.Text = "Block thickness";
