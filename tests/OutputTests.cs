@@ -19,12 +19,16 @@ namespace MGVideoMixerApp.Tests
 				Label labelOutput = Ui.Get<Label>(form, "labelOutput");
 				object dv = Ui.Get<object>(form, "m_objDVCapture");
 				object dl = Ui.Get<object>(form, "m_objDLCapture");
+				// Keying chosen before output is switched on starts nothing.
+				Ui.Get<ComboBox>(form, "comboBoxKeyType").SelectedIndex = 2;
+				Assert.False(Ui.Get<bool>(dv, "m_bRunning") || labelOutput.Visible);
 				checkOutput.Checked = true;
 				Assert.True(Ui.Get<bool>(dv, "m_bRunning"));
 				Assert.True(labelOutput.Visible);
 				Assert.Equal("Out: Stand-in DV Device", labelOutput.Text);
 
 				comboOutput.SelectedIndex = 2;
+				Assert.False(Ui.Get<bool>(dv, "m_bRunning"));
 				Ui.Get<ComboBox>(form, "comboBoxKeyType").SelectedIndex = 1;
 				Ui.Get<ComboBox>(form, "comboBoxKeyInput").SelectedIndex = 1;
 				Assert.True(Ui.Get<bool>(dl, "m_bRunning"));
@@ -35,6 +39,9 @@ namespace MGVideoMixerApp.Tests
 				Assert.True(Ui.Get<Timer>(form, "timerDLOutput").Enabled);
 				Ui.Call(form, "timerDLOutput_Tick", form, System.EventArgs.Empty);
 				Assert.Equal("V: 4/4/1\r\nA: 8/8/1\r\n", Ui.Get<Label>(form, "labelOutBuffers").Text);
+				comboOutput.SelectedIndex = 0;
+				Assert.True(Ui.Get<bool>(dv, "m_bRunning"));
+				Assert.False(Ui.Get<bool>(dl, "m_bRunning") || Ui.Get<Timer>(form, "timerDLOutput").Enabled);
 
 				checkOutput.Checked = false;
 				Assert.Null(Ui.Get<object>(dv, "m_pSource"));
@@ -77,6 +84,15 @@ namespace MGVideoMixerApp.Tests
 				Ui.Get<CheckBox>(form, "checkBoxMMS").Checked = false;
 				Assert.Equal(profile, Ui.Get<MLCAPTUREASFLib.ASF_PROPS>(asf, "m_asfProps").bsASFProfile);
 				Assert.Equal(0, Ui.Get<MLCAPTUREASFLib.PUBLISH_PROPS>(asf, "m_pubProps").bPushStreaming);
+
+				// A file dialog cancelled while HTTP is on leaves HTTP streaming.
+				Ui.Get<CheckBox>(form, "checkBoxWMVFile").Checked = false;
+				Ui.Get<TextBox>(form, "textBoxWMVFile").Text = "";
+				Ui.AnswerFileDialog(null);
+				Ui.Get<CheckBox>(form, "checkBoxWMVFile").Checked = true;
+				Assert.True(Ui.Get<CheckBox>(form, "checkBoxHTTP").Checked);
+				using (TcpClient client = new TcpClient())
+					client.Connect(IPAddress.Loopback, port);
 			}
 		}
 

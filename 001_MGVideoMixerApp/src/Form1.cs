@@ -434,7 +434,7 @@ namespace MGVideoMixerApp
             try
             {
                 // The cast assumes every combo item is a COutputDevInfo, as InitCapture adds. A
-                // null selection throws inside the try and is ignored.
+                // null selection throws inside the try and switches output off.
                 COutputDevInfo selectedItem = (COutputDevInfo) this.comboOutput.SelectedItem;
                 if (selectedItem.m_nType == 0)
                 {
@@ -484,8 +484,11 @@ namespace MGVideoMixerApp
                 this.labelOutput.SendToBack();
                 this.labelOutput.BringToFront();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                // Unchecking closes both sinks, hides the label and stops the buffer timer.
+                this.checkOutput.Checked = false;
+                MessageBox.Show(this, "Error start output to " + this.comboOutput.Text + "\n\n" + exception.ToString(), this.Text);
             }
         }
 
@@ -538,20 +541,28 @@ namespace MGVideoMixerApp
         private void comboOutput_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Changing the device selection only reopens output while output is switched on.
+            // Switching it off first closes the sink that ran, so only the new device outputs.
+            if (this.checkOutput.Checked)
+            {
+                this.checkOutput.Checked = false;
+                this.checkOutput.Checked = true;
+            }
+        }
+
+        private void comboBoxKeyType_SelectedIndexChanged(object sender, EventArgs e)
+        {
             if (this.checkOutput.Checked)
             {
                 this.UpdateOutputDevice();
             }
         }
 
-        private void comboBoxKeyType_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            this.UpdateOutputDevice();
-        }
-
         private void comboBoxKeyInput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.UpdateOutputDevice();
+            if (this.checkOutput.Checked)
+            {
+                this.UpdateOutputDevice();
+            }
         }
 
         private void comboRes_SelectedIndexChanged(object sender, EventArgs e)
@@ -580,8 +591,9 @@ namespace MGVideoMixerApp
                         this.UpdateSceneList();
                     }
                 }
-                catch (Exception)
+                catch (Exception exception)
                 {
+                    MessageBox.Show(this, "Error change output format\n\n" + exception.ToString(), this.Text);
                 }
             }
         }
@@ -606,14 +618,10 @@ namespace MGVideoMixerApp
                     {
                         if (this.saveFileWMV.ShowDialog(this) != DialogResult.OK)
                         {
-                            // If the file dialog is cancelled while HTTP or MMS is still checked,
-                            // setup continues with the empty file name. Unchecking the box also
-                            // raises this method again.
+                            // Unchecking the box raises this method again, which restarts HTTP or
+                            // MMS streaming without the file, or only closes the sink.
                             this.checkBoxWMVFile.Checked = false;
-                            if (!this.checkBoxHTTP.Checked && !this.checkBoxMMS.Checked)
-                            {
-                                return;
-                            }
+                            return;
                         }
                         this.textBoxWMVFile.Text = this.saveFileWMV.FileName;
                     }
