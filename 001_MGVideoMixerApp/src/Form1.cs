@@ -431,6 +431,11 @@ namespace MGVideoMixerApp
 
         private void UpdateOutputDevice()
         {
+            // Key changes made while output is switched off start nothing.
+            if (!this.checkOutput.Checked)
+            {
+                return;
+            }
             try
             {
                 // The cast assumes every combo item is a COutputDevInfo, as InitCapture adds. A
@@ -551,18 +556,12 @@ namespace MGVideoMixerApp
 
         private void comboBoxKeyType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.checkOutput.Checked)
-            {
-                this.UpdateOutputDevice();
-            }
+            this.UpdateOutputDevice();
         }
 
         private void comboBoxKeyInput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.checkOutput.Checked)
-            {
-                this.UpdateOutputDevice();
-            }
+            this.UpdateOutputDevice();
         }
 
         private void comboRes_SelectedIndexChanged(object sender, EventArgs e)
