@@ -21,7 +21,7 @@ namespace MGVideoMixerApp
 
 			// Every instance is registered by weak reference, so the list never keeps a closed
 			// form alive.
-			__ENCList.Add(new WeakReference(this));
+			m_listInstances.Add(new WeakReference(this));
 			// The remaining fields get their starting state here, before the designer creates any
 			// controls.
 			m_bDirty = false;

@@ -828,7 +828,7 @@ namespace MGVideoMixerApp
             }
         }
 
-        private static List<WeakReference> __ENCList = new List<WeakReference>();
+        private static List<WeakReference> m_listInstances = new List<WeakReference>();
         private MGVIDEOMIXERLib.CoMLVideoMixerClass m_objVideoMixer;
         private DVCAPTURELib.CoDVTapeCaptureClass m_objDVCapture;
         private MGDECKLINKLib.CoDeckLinkSinkClass m_objDLCapture;
