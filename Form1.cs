@@ -106,9 +106,9 @@ namespace MGVideoMixerApp
         {
             Rectangle clientRectangle = this.trackBarFilePos.ClientRectangle;
             // Maps the click's X pixel to a track value, assuming a 12 px inset at each end of the
-            // bar (0x18 = 24 px in total). For example, with a width of 224, a Maximum of 100 and
+            // bar (24 px in total). For example, with a width of 224, a Maximum of 100 and
             // X = 112: (100 * 100) / 200 = 50.
-            int num = ((e.X - 12) * this.trackBarFilePos.Maximum) / (clientRectangle.Width - 0x18);
+            int num = ((e.X - 12) * this.trackBarFilePos.Maximum) / (clientRectangle.Width - 24);
             // Clicks inside the left inset give a negative result, and clicks past the right inset
             // give more than Maximum. Clamping keeps the Value setter from throwing.
             num = (num > 0) ? num : 0;
@@ -174,7 +174,7 @@ namespace MGVideoMixerApp
                                 // is arithmetic, so a negative _lExtParam gives a negative num2,
                                 // and no list refresh happens.
                                 int num = _lExtParam & 0xffff;
-                                int num2 = _lExtParam >> 0x10;
+                                int num2 = _lExtParam >> 16;
                                 if ((num >= 0) && (num < this.listDevices.Items.Count))
                                 {
                                     for (int i = 0; i < this.listDevices.Items.Count; i++)
@@ -369,41 +369,41 @@ namespace MGVideoMixerApp
             this.comboRes.Items.Clear();
             // Each entry holds width, height, aspect numerator and denominator, field order, frame
             // rate and display text. The combo index of each entry follows this order.
-            this.comboRes.Items.Add(new CResInfo(720, 0x240, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "720x576@25.0 PAL 4:3"));
+            this.comboRes.Items.Add(new CResInfo(720, 576, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "720x576@25.0 PAL 4:3"));
             this.comboRes.Items.Add(new CResInfo(720, 480, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x480@29.97 NTSC 4:3 (Digital)"));
-            this.comboRes.Items.Add(new CResInfo(720, 0x1e6, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x486@29.97 NTSC 4:3 (Analog)"));
-            this.comboRes.Items.Add(new CResInfo(720, 0x240, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "720x576@25.0 PAL 16:9"));
-            this.comboRes.Items.Add(new CResInfo(720, 480, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x480@29.97 NTSC 16:9 (Digital)"));
-            this.comboRes.Items.Add(new CResInfo(720, 0x1e6, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x486@29.97 NTSC 16:9 (Analog)"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 23.976, "1280x720@23.98 HD720 23.98p"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 24.0, "1280x720@24.0 HD720 24p"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "1280x720@25.0 HD720 25p"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 29.97, "1280x720@29.97 HD720 29.97p"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 50.0, "1280x720@50.0 HD720 50p"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 59.94, "1280x720@59.94 HD720 59.94p"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 720, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 60.0, "1280x720@60 HD720 60p"));
-            this.comboRes.Items.Add(new CResInfo(0x5a0, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "1440x1080@25.0 HD1080 (HDV PAL)"));
-            this.comboRes.Items.Add(new CResInfo(0x5a0, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 29.97, "1440x1080@29.97 HD1080 (HDV NTSC)"));
-            this.comboRes.Items.Add(new CResInfo(0x780, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 23.976, "1920x1080@25.0 HD1080 23.98p"));
-            this.comboRes.Items.Add(new CResInfo(0x780, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 24.0, "1920x1080@25.0 HD1080 24p"));
-            this.comboRes.Items.Add(new CResInfo(0x780, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "1920x1080@25.0 HD1080 50i"));
-            this.comboRes.Items.Add(new CResInfo(0x780, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 29.97, "1920x1080@29.97 HD1080 59.94i"));
-            this.comboRes.Items.Add(new CResInfo(0x780, 0x438, 0x10, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 30.0, "1920x1080@30.0 HD1080 60i"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 0x320, 0x10, 10, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "1280x800@30.0 WXGA"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 0x320, 0x10, 10, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "1280x800@25.0 WXGA"));
-            this.comboRes.Items.Add(new CResInfo(0x500, 0x320, 0x10, 10, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "1280x800@15.0 WXGA"));
-            this.comboRes.Items.Add(new CResInfo(0x400, 0x300, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "1024x768@30.0 XGA"));
-            this.comboRes.Items.Add(new CResInfo(0x400, 0x300, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "1024x768@25.0 XGA"));
-            this.comboRes.Items.Add(new CResInfo(0x400, 0x300, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "1024x768@15.0 XGA"));
+            this.comboRes.Items.Add(new CResInfo(720, 486, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x486@29.97 NTSC 4:3 (Analog)"));
+            this.comboRes.Items.Add(new CResInfo(720, 576, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "720x576@25.0 PAL 16:9"));
+            this.comboRes.Items.Add(new CResInfo(720, 480, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x480@29.97 NTSC 16:9 (Digital)"));
+            this.comboRes.Items.Add(new CResInfo(720, 486, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD_EVEN, 29.97, "720x486@29.97 NTSC 16:9 (Analog)"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 23.976, "1280x720@23.98 HD720 23.98p"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 24.0, "1280x720@24.0 HD720 24p"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "1280x720@25.0 HD720 25p"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 29.97, "1280x720@29.97 HD720 29.97p"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 50.0, "1280x720@50.0 HD720 50p"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 59.94, "1280x720@59.94 HD720 59.94p"));
+            this.comboRes.Items.Add(new CResInfo(1280, 720, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 60.0, "1280x720@60 HD720 60p"));
+            this.comboRes.Items.Add(new CResInfo(1440, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "1440x1080@25.0 HD1080 (HDV PAL)"));
+            this.comboRes.Items.Add(new CResInfo(1440, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 29.97, "1440x1080@29.97 HD1080 (HDV NTSC)"));
+            this.comboRes.Items.Add(new CResInfo(1920, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 23.976, "1920x1080@25.0 HD1080 23.98p"));
+            this.comboRes.Items.Add(new CResInfo(1920, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 24.0, "1920x1080@25.0 HD1080 24p"));
+            this.comboRes.Items.Add(new CResInfo(1920, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 25.0, "1920x1080@25.0 HD1080 50i"));
+            this.comboRes.Items.Add(new CResInfo(1920, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 29.97, "1920x1080@29.97 HD1080 59.94i"));
+            this.comboRes.Items.Add(new CResInfo(1920, 1080, 16, 9, MGVIDEOMIXERLib.eMGInterlace.MG_FIELD_ODD, 30.0, "1920x1080@30.0 HD1080 60i"));
+            this.comboRes.Items.Add(new CResInfo(1280, 800, 16, 10, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "1280x800@30.0 WXGA"));
+            this.comboRes.Items.Add(new CResInfo(1280, 800, 16, 10, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "1280x800@25.0 WXGA"));
+            this.comboRes.Items.Add(new CResInfo(1280, 800, 16, 10, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "1280x800@15.0 WXGA"));
+            this.comboRes.Items.Add(new CResInfo(1024, 768, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "1024x768@30.0 XGA"));
+            this.comboRes.Items.Add(new CResInfo(1024, 768, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "1024x768@25.0 XGA"));
+            this.comboRes.Items.Add(new CResInfo(1024, 768, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "1024x768@15.0 XGA"));
             this.comboRes.Items.Add(new CResInfo(800, 600, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "800x600@30.0 SVGA"));
             this.comboRes.Items.Add(new CResInfo(800, 600, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "800x600@25.0 SVGA"));
             this.comboRes.Items.Add(new CResInfo(800, 600, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "800x600@15.0 SVGA"));
             this.comboRes.Items.Add(new CResInfo(640, 480, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "640x480@30.0 VGA"));
             this.comboRes.Items.Add(new CResInfo(640, 480, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "640x480@25.0 VGA"));
             this.comboRes.Items.Add(new CResInfo(640, 480, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "640x480@15.0 VGA"));
-            this.comboRes.Items.Add(new CResInfo(0x160, 0x120, 11, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "352x288@30.0 QCIF"));
-            this.comboRes.Items.Add(new CResInfo(0x160, 0x120, 11, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "352x288@25.0 QCIF"));
-            this.comboRes.Items.Add(new CResInfo(0x160, 0x120, 11, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "352x288@15.0 QCIF"));
+            this.comboRes.Items.Add(new CResInfo(352, 288, 11, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "352x288@30.0 QCIF"));
+            this.comboRes.Items.Add(new CResInfo(352, 288, 11, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "352x288@25.0 QCIF"));
+            this.comboRes.Items.Add(new CResInfo(352, 288, 11, 9, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "352x288@15.0 QCIF"));
             this.comboRes.Items.Add(new CResInfo(320, 240, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 30.0, "320x240@30.0 QVGA"));
             this.comboRes.Items.Add(new CResInfo(320, 240, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 25.0, "320x240@25.0 QVGA"));
             this.comboRes.Items.Add(new CResInfo(320, 240, 4, 3, MGVIDEOMIXERLib.eMGInterlace.MG_PROGRESSIVE, 15.0, "320x240@15.0 QVGA"));
@@ -640,7 +640,7 @@ namespace MGVideoMixerApp
                     {
                         // The numeric box is in units of 1024. For example, 500 becomes 512,000.
                         // The bitrate is used only when no profile file is chosen.
-                        ppProps.nBitrate = ((int) this.numericBitrate.Value) * 0x400;
+                        ppProps.nBitrate = ((int) this.numericBitrate.Value) * 1024;
                     }
                     this.m_objASFCapture.SetASFProps(ref ppProps);
                     this.m_objASFCapture.Init(this.m_objVideoMixer, "MG ASF Capture");
