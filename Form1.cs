@@ -796,7 +796,7 @@ namespace MGVideoMixerApp
                     // The output format can only be checked after Init, because the encoder filter
                     // is fetched from the initialised capture.
                     this.m_objVideoMixer.GetOutputProps(out ppVidProps, out ppAudProps);
-                    if ((int) ppVidProps.fccType == 0x773c9ac0)
+                    if (ppVidProps.fccType == MGVIDEOMIXERLib.eMGFCC.MG_FCC_ARGB32)
                     {
                         this.m_objAVIFileCapture.GetVideoEncoderFilter(out ppVideoEnc, 0);
                         encoder = (MJPEGENCODERLib.IMLMjpegEncoder) ppVideoEnc;
