@@ -108,12 +108,12 @@ namespace MGVideoMixerApp
             // Maps the click's X pixel to a track value, assuming a 12 px inset at each end of the
             // bar (24 px in total). For example, with a width of 224, a Maximum of 100 and
             // X = 112: (100 * 100) / 200 = 50.
-            int num = ((e.X - 12) * this.trackBarFilePos.Maximum) / (clientRectangle.Width - 24);
+            int position = ((e.X - 12) * this.trackBarFilePos.Maximum) / (clientRectangle.Width - 24);
             // Clicks inside the left inset give a negative result, and clicks past the right inset
             // give more than Maximum. Clamping keeps the Value setter from throwing.
-            num = (num > 0) ? num : 0;
-            num = (num < this.trackBarFilePos.Maximum) ? num : this.trackBarFilePos.Maximum;
-            this.trackBarFilePos.Value = num;
+            position = (position > 0) ? position : 0;
+            position = (position < this.trackBarFilePos.Maximum) ? position : this.trackBarFilePos.Maximum;
+            this.trackBarFilePos.Value = position;
         }
 
         private void timerPos_Tick(object sender, EventArgs e)
@@ -170,21 +170,21 @@ namespace MGVideoMixerApp
                             case 1:
                             {
                                 // Splits the extra parameter into a low 16-bit index and a high
-                                // part. For example, 0x00030002 gives num 2 and num2 3. The shift
-                                // is arithmetic, so a negative _lExtParam gives a negative num2,
-                                // and no list refresh happens.
-                                int num = _lExtParam & 0xffff;
-                                int num2 = _lExtParam >> 16;
-                                if ((num >= 0) && (num < this.listDevices.Items.Count))
+                                // part. For example, 0x00030002 gives stream 2 and highWord 3. The
+                                // shift is arithmetic, so a negative _lExtParam gives a negative
+                                // highWord, and no list refresh happens.
+                                int stream = _lExtParam & 0xffff;
+                                int highWord = _lExtParam >> 16;
+                                if ((stream >= 0) && (stream < this.listDevices.Items.Count))
                                 {
                                     for (int i = 0; i < this.listDevices.Items.Count; i++)
                                     {
-                                        if ((int) this.listDevices.Items[i].Tag == num)
+                                        if ((int) this.listDevices.Items[i].Tag == stream)
                                         {
                                             break;
                                         }
                                     }
-                                    if (num2 >= 0)
+                                    if (highWord >= 0)
                                     {
                                         this.UpdateDeviceList();
                                     }
@@ -254,21 +254,21 @@ namespace MGVideoMixerApp
                     this.m_objDLCapture.GetAvailableDeviceCount(out pnCount, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
                     for (int j = 0; j < pnCount; j++)
                     {
-                        string str2;
-                        this.m_objDLCapture.GetDeviceName(j, out str2, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
+                        string deviceName;
+                        this.m_objDLCapture.GetDeviceName(j, out deviceName, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
                         int pnLineCount = 0;
                         // The device must be selected before its line count and line names can be
                         // queried.
-                        this.m_objDLCapture.SetDevice(str2, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
+                        this.m_objDLCapture.SetDevice(deviceName, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
                         this.m_objDLCapture.GetLinesCount(out pnLineCount, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
                         for (int k = 0; k < pnLineCount; k++)
                         {
-                            string str3;
-                            this.m_objDLCapture.GetLineName(k, out str3, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
+                            string lineName;
+                            this.m_objDLCapture.GetLineName(k, out lineName, MGDECKLINKLib.eMGDeviceType.MG_SDI_OUTPUT);
                             // Type 1 marks a DeckLink SDI line. There is one combo entry per
                             // output line, and each entry keeps the device name and line index for
                             // SetDevice and SetLine.
-                            this.comboOutput.Items.Add(new COutputDevInfo(1, str2, k, str2 + " [" + str3 + "]"));
+                            this.comboOutput.Items.Add(new COutputDevInfo(1, deviceName, k, deviceName + " [" + lineName + "]"));
                         }
                     }
                 }
