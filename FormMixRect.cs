@@ -1219,10 +1219,10 @@ namespace MGVideoMixerApp
 		{
 			if(_bSet)
 			{
-				string begin;
+				string mask;
 				// The mixer takes the mask as one string: a shape keyword, a file path, or an
 				// empty string for no mask.
-				begin = radioMaskRect.Checked?"RECT":radioMaskCircle.Checked?"CIRCLE":
+				mask = radioMaskRect.Checked?"RECT":radioMaskCircle.Checked?"CIRCLE":
 					radioMaskRoundRect.Checked?"ROUNDED RECT":radioMaskCustom.Checked?openFileMask.FileName:
 					"";
 				if(radioMaskCustom.Checked && openFileMask.FileName == "")
@@ -1234,12 +1234,12 @@ namespace MGVideoMixerApp
 						UpdateMask(false);
 						return;
 					}
-					begin = openFileMask.FileName;
-					textBoxMask.Text = begin;
+					mask = openFileMask.FileName;
+					textBoxMask.Text = mask;
 				}
 				try
 				{
-					m_pMLVideoMixer.SetRectMask(m_nStreamNumber, m_nRectNumber, begin);
+					m_pMLVideoMixer.SetRectMask(m_nStreamNumber, m_nRectNumber, mask);
 				}
 				catch(Exception)
 				{
@@ -1256,31 +1256,31 @@ namespace MGVideoMixerApp
 			}
 			else
 			{
-				string begin = "";
+				string mask = "";
 				try
 				{
-					m_pMLVideoMixer.GetRectMask(m_nStreamNumber, m_nRectNumber, out begin);
+					m_pMLVideoMixer.GetRectMask(m_nStreamNumber, m_nRectNumber, out mask);
 				}
 				catch(Exception)
 				{
 				}
-				if(begin == "RECT")
+				if(mask == "RECT")
 				{
 					radioMaskRect.Checked = true;
 				}
-				else if(begin == "CIRCLE")
+				else if(mask == "CIRCLE")
 				{
 					radioMaskCircle.Checked = true;
 				}
-				else if(begin == "ROUNDED RECT")
+				else if(mask == "ROUNDED RECT")
 				{
 					radioMaskRoundRect.Checked = true;
 				}
-				else if(begin != null && begin != "")
+				else if(mask != null && mask != "")
 				{
 					// The file name is stored first, as checking the radio sends it to the mixer.
-					textBoxMask.Text = begin;
-					openFileMask.FileName = begin;
+					textBoxMask.Text = mask;
+					openFileMask.FileName = mask;
 					radioMaskCustom.Checked = true;
 				}
 				else
