@@ -1179,11 +1179,11 @@ namespace MGVideoMixerApp
 				// assignment raises numericAngle_ValueChanged, which writes the track bars back and
 				// calls UpdateRect, so one drag pushes the rect twice.
 				if(sender == trackBarViewAngle)
-					numericViewAngle.Value = (decimal)trackBarViewAngle.Value;
+					numericViewAngle.Value = trackBarViewAngle.Value;
 				if(sender == trackBarHorzAngle)
-					numericHorzAngle.Value = (decimal)trackBarHorzAngle.Value;
+					numericHorzAngle.Value = trackBarHorzAngle.Value;
 				if(sender == trackBarVertAngle)
-					numericVertAngle.Value = (decimal)trackBarVertAngle.Value;
+					numericVertAngle.Value = trackBarVertAngle.Value;
 				// Track bar offsets are hundredths: a position of -250 becomes -2.50.
 				if(sender == trackBarHorzOffset)
 					numericHorzOffset.Value = (decimal)trackBarHorzOffset.Value / 100;
