@@ -78,7 +78,7 @@ namespace MGVideoMixerApp
         {
             string value;
 
-            if ((TrackBar)sender == trackBarH)
+            if (sender == trackBarH)
             {
                 value = ((double)trackBarH.Value).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-angle-horz", value);
@@ -86,38 +86,38 @@ namespace MGVideoMixerApp
                 // engine a second time.
                 numericH.Value = (decimal)Convert.ToDouble(value);
             }
-            else if ((TrackBar)sender == trackBarV)
+            else if (sender == trackBarV)
             {
                 value = ((double)trackBarV.Value).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-angle-vert", value);
                 numericV.Value = (decimal)Convert.ToDouble(value);
             }
-            else if ((TrackBar)sender == trackBarZ)
+            else if (sender == trackBarZ)
             {
                 // Slider -35 becomes "-3.50".
                 value = ((double)trackBarZ.Value / 10).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-distance", value);
                 numericZ.Value = (decimal)Convert.ToDouble(value);
             }
-            else if ((TrackBar)sender == trackBarR)
+            else if (sender == trackBarR)
             {
                 value = ((double)trackBarR.Value).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-rotate", value);
                 numericR.Value = (decimal)Convert.ToDouble(value);
             }
-            else if ((TrackBar)sender == trackBarPX)
+            else if (sender == trackBarPX)
             {
                 value = ((double)trackBarPX.Value / 10).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::center-x", value);
                 numericPX.Value = (decimal)Convert.ToDouble(value);
             }
-            else if ((TrackBar)sender == trackBarPY)
+            else if (sender == trackBarPY)
             {
                 value = ((double)trackBarPY.Value / 10).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::center-y", value);
                 numericPY.Value = (decimal)Convert.ToDouble(value);
             }
-            else if ((TrackBar)sender == trackBarPZ)
+            else if (sender == trackBarPZ)
             {
                 value = ((double)trackBarPZ.Value / 10).ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::center-z", value);
@@ -133,49 +133,49 @@ namespace MGVideoMixerApp
         {
             string value;
 
-            if ((NumericUpDown)sender == numericH)
+            if (sender == numericH)
             {
                 value = numericH.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-angle-horz", value);
                 trackBarH.Value = (int)Convert.ToDouble(value);
             }
 
-            if ((NumericUpDown)sender == numericV)
+            if (sender == numericV)
             {
                 value = numericV.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-angle-vert", value);
                 trackBarV.Value = (int)Convert.ToDouble(value);
             }
 
-            if ((NumericUpDown)sender == numericZ)
+            if (sender == numericZ)
             {
                 value = numericZ.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-distance", value);
                 trackBarZ.Value = (int)(Convert.ToDouble(value) * 10);
             }
 
-            if ((NumericUpDown)sender == numericR)
+            if (sender == numericR)
             {
                 value = numericR.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::camera-rotate", value);
                 trackBarR.Value = (int)Convert.ToDouble(value);
             }
 
-            if ((NumericUpDown)sender == numericPX)
+            if (sender == numericPX)
             {
                 value = numericPX.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::center-x", value);
                 trackBarPX.Value = (int)(Convert.ToDouble(value) * 10);
             }
 
-            if ((NumericUpDown)sender == numericPY)
+            if (sender == numericPY)
             {
                 value = numericPY.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::center-y", value);
                 trackBarPY.Value = (int)(Convert.ToDouble(value) * 10);
             }
 
-            if ((NumericUpDown)sender == numericPZ)
+            if (sender == numericPZ)
             {
                 value = numericPZ.Value.ToString("0.00");
                 m_pMixerObject.SetInternalProps("open-gl::center-z", value);
